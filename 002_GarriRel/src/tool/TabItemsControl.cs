@@ -74,7 +74,7 @@ namespace GarriRel.tool
 
         private TabAlignLayout _TabAlignLayout;
         [Browsable(true)]
-        [DefaultValue(TabAlignLayout.Vertical)]
+        [DefaultValue(TabAlignLayout.Verticality)]
         [Description("tab布局方式")]
         public TabAlignLayout TabAlignLayout
         {
