@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 using GarriRel.message;
 using GarriRel.library;
-using GarriRel.log;
 using GarriRel.tool;
 
 namespace ExchangeRiskClient
