@@ -24,6 +24,8 @@ namespace ExchangeRiskClient
             this.tsmi_contractholdordertotal = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmi_limitholdorder = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmi_risk = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmi_fourceclose = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmi_scheduleapply = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmi_exit = new System.Windows.Forms.ToolStripMenuItem();
             this.ms_main.SuspendLayout();
             this.SuspendLayout();
@@ -74,8 +76,23 @@ namespace ExchangeRiskClient
             // 
             // tsmi_risk
             // 
+            this.tsmi_risk.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmi_fourceclose,
+            this.tsmi_scheduleapply});
             this.tsmi_risk.Name = "tsmi_risk";
             this.tsmi_risk.Text = "风控";
+            // 
+            // tsmi_fourceclose
+            // 
+            this.tsmi_fourceclose.Name = "tsmi_fourceclose";
+            this.tsmi_fourceclose.Text = "强平交易会员";
+            this.tsmi_fourceclose.Click += new System.EventHandler(this.tsmi_fourceclose_Click);
+            // 
+            // tsmi_scheduleapply
+            // 
+            this.tsmi_scheduleapply.Name = "tsmi_scheduleapply";
+            this.tsmi_scheduleapply.Text = "排期申请";
+            this.tsmi_scheduleapply.Click += new System.EventHandler(this.tsmi_scheduleapply_Click);
             // 
             // tsmi_exit
             // 
@@ -111,6 +128,8 @@ namespace ExchangeRiskClient
         private System.Windows.Forms.ToolStripMenuItem tsmi_contractholdordertotal;
         private System.Windows.Forms.ToolStripMenuItem tsmi_limitholdorder;
         private System.Windows.Forms.ToolStripMenuItem tsmi_risk;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_fourceclose;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_scheduleapply;
         private System.Windows.Forms.ToolStripMenuItem tsmi_exit;
     }
 }

@@ -66,6 +66,26 @@ namespace ExchangeRiskClient
             ShowChild(new LimitHoldOrderForm());
         }
 
+        private void tsmi_fourceclose_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                using (TradeMemberFourceCLose_Form _form = new TradeMemberFourceCLose_Form(""))
+                {
+                    _form.ShowDialog(this);
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.g_HSLog.Write(ex);
+            }
+        }
+
+        private void tsmi_scheduleapply_Click(object sender, EventArgs e)
+        {
+            ShowChild(new WaitInOutStorageForm());
+        }
+
         private void tsmi_exit_Click(object sender, EventArgs e)
         {
             this.Close();
