@@ -8,10 +8,11 @@ runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tool
 dlls=$(ls tests/*/bin/Debug/net48/*.Tests.dll)
 wrap=""
 [ -z "${DISPLAY:-}" ] && wrap="xvfb-run -a"
+out=$(mktemp)
 set +e
-$wrap mono "$runner" $dlls -noshadow -parallel none | tee /tmp/xunit-out.txt
+$wrap mono "$runner" $dlls -noshadow -parallel none | tee "$out"
 rc=${PIPESTATUS[0]}
 set -e
-grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' /tmp/xunit-out.txt \
+grep -oE 'Total: *[0-9]+, Errors: *[0-9]+, Failed: *[0-9]+, Skipped: *[0-9]+' "$out" \
   | awk -F'[:,] *' '{t+=$2; e+=$4; f+=$6; s+=$8} END {printf "%d passed, %d failed\n", t-e-f-s, f+e}'
 exit $rc

@@ -95,7 +95,7 @@ namespace ExchangeRiskClient
         /// 程序所在目录，末尾不带分隔符
         /// </summary>
         public static string g_szDomainPath;
-        public static string g_szCustomName = "交易所风控客户端";
+        public static string g_szCustomName;
         public static string g_szCompanyUrl;
         public static string g_szHelpUrl;
         #endregion
