@@ -81,13 +81,25 @@ namespace GarriRel
         public bool IsIconHit(DataGridViewCellMouseEventArgs e)
         {
             System.Drawing.Rectangle rect = ParentGridView.GetRowDisplayRectangle(e.RowIndex, false);
+            // e.X is relative to the clicked cell, so it is moved into grid coordinates first.
+            int x = e.X + ParentGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Left;
 
-            if (e.X > rect.Left + 5 && e.X < rect.Left + 15 &&
+            if (x > rect.Left + 5 && x < rect.Left + 15 &&
                 e.Y > (rect.Height - 1 - 5) / 2 - 2 && e.Y < (rect.Height - 1 - 5) / 2 + 10 - 2)
             {
                 return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// Mono clones a row member by member, so each clone gets its own list of child rows.
+        /// </summary>
+        public override object Clone()
+        {
+            GroupGridViewRow row = (GroupGridViewRow)base.Clone();
+            row.groupRows = new List<DataGridViewRow>();
+            return row;
         }
 
         public DataGridViewRow AddRowToGroup(params object[] values)

@@ -31,6 +31,15 @@ namespace GarriRel.tool
             }
         }
 
+        /// <summary>
+        /// The links span the whole cell, so the whole cell takes content clicks, not only the
+        /// width of the joined text.
+        /// </summary>
+        protected override Rectangle GetContentBounds(Graphics graphics, DataGridViewCellStyle cellStyle, int rowIndex)
+        {
+            return new Rectangle(Point.Empty, GetSize(rowIndex));
+        }
+
         protected override void OnContentClick(DataGridViewCellEventArgs e)
         {
             base.OnContentClick(e);

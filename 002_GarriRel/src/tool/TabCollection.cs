@@ -57,8 +57,7 @@ namespace GarriRel.tool
 
                 for (int i = 0; i < Count; i++)
                 {
-                    // Every tab gets the click, so any tab that is not hovered or selected loses
-                    // its state.
+                    // Every tab gets the click, so any tab that is not under it loses its state.
                     this[i].ClickHandle(pt);
                 }
             }

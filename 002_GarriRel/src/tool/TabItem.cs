@@ -309,9 +309,9 @@ namespace GarriRel.tool
         /// </summary>
         public void ClickHandle(Point pt)
         {
-            // Only a hovered (Checked) or already Selected tab becomes Selected and raises Click.
-            // Every other tab is reset to Common.
-            if (_TabStatus == TabStatus.Checked || _TabStatus == TabStatus.Selected)
+            // Only the tab under the click becomes Selected and raises Click. Every other tab is
+            // reset to Common.
+            if (ValidateInControl(pt))
             {
                 _TabStatus = TabStatus.Selected;
                 OnClick(this, new EventArgs());
