@@ -38,10 +38,12 @@ namespace ExchangeRiskClient.Tests
                         Assert.True(c.QuotePVInfo.s[0].p > c.QuotePVInfo.b[0].p);
                     });
 
-                    var main = new MainForm();
-                    main.Show();
-                    Assert.StartsWith("交易所风控客户端", main.Text);
-                    main.Close();
+                    login.Dispose();
+                    using (var main = new MainForm())
+                    {
+                        main.Show();
+                        Assert.StartsWith("交易所风控客户端", main.Text);
+                    }
                 });
             }
         }
@@ -60,6 +62,7 @@ namespace ExchangeRiskClient.Tests
                     Assert.Contains("账号或密码错误", boxes[0]);
                     Assert.Equal(DialogResult.None, login.DialogResult);
                     Assert.True(Window.Get<Button>(login, "b_login").Enabled);
+                    login.Dispose();
                 });
             }
         }
