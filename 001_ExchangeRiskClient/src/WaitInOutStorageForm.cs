@@ -73,7 +73,7 @@ namespace ExchangeRiskClient
         {
             view_main.DataSource = data;
             string[,] _headers = {
-                { MyKeys.WaitInOutStorage_res_dcode, "交易商编号" }, { MyKeys.WaitInOutStorage_res_dname, "交易商名称" },
+                { MyKeys.WaitInOutStorage_res_dcode, "仓库编号" }, { MyKeys.WaitInOutStorage_res_dname, "仓库名称" },
                 { MyKeys.WaitInOutStorage_res_hdno, "持货单号" }, { MyKeys.WaitInOutStorage_res_ctname, "商品名称" },
                 { MyKeys.WaitInOutStorage_res_bsflagstr, "买/卖" }, { MyKeys.WaitInOutStorage_res_qty, "数量" },
                 { MyKeys.WaitInOutStorage_res_freezeqty, "冻结数量" }, { MyKeys.WaitInOutStorage_res_canqty, "可排期数量" },

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using GarriRel.library;
@@ -99,6 +100,24 @@ namespace ExchangeRiskClient.Tests
             Assert.Equal(enHSMessageType.Response, reply.MsgType);
         }
 
+        /// <summary>Starts the server and the client, signs in, shows the main window, runs the test on it and closes all.</summary>
+        public static void WithMainWindow(string account, Action<MainForm> test)
+        {
+            using (new Exchange())
+            {
+                GarriRel.Tests.Ui.Run(() =>
+                {
+                    SignIn(account);
+                    using (var main = new MainForm())
+                    {
+                        main.Show();
+                        test(main);
+                        main.Close();
+                    }
+                });
+            }
+        }
+
         public void Dispose()
         {
             Program.Stop();
@@ -118,6 +137,53 @@ namespace ExchangeRiskClient.Tests
         public static void Click(Control form, string name)
         {
             Get<Button>(form, name).PerformClick();
+        }
+
+        /// <summary>Clicks an entry of the main window's menu.</summary>
+        public static void Menu(MainForm main, string item)
+        {
+            main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>())
+                .Single(i => i.Name == item).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs open, which shows a modal dialog of type T and returns once it is closed; from a timer inside the
+        /// dialog's own loop, steps act on the dialog once it shows (the dialog is closed if they throw, or if it is
+        /// still open 20 s later). Returns the closed dialog; rethrows what steps threw.
+        /// </summary>
+        public static T Modal<T>(Action open, Action<T> steps) where T : Form
+        {
+            T dialog = null;
+            Exception error = null;
+            var watch = new Stopwatch();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    if (dialog == null)
+                    {
+                        dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                        if (dialog != null)
+                        {
+                            try { steps(dialog); }
+                            catch (Exception ex) { error = ex; dialog.Close(); }
+                            watch.Start();
+                        }
+                    }
+                    else if (watch.ElapsedMilliseconds > 20000 && dialog.Visible)
+                    {
+                        dialog.Close();
+                    }
+                };
+                timer.Start();
+                open();
+            }
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
+            }
+            Assert.NotNull(dialog);
+            return dialog;
         }
 
         /// <summary>

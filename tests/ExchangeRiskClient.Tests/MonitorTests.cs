@@ -16,21 +16,11 @@ namespace ExchangeRiskClient.Tests
         /// <summary>Signs in, opens the window from the main window's menu, runs the test on it, closes all.</summary>
         private static void With<T>(string menu, Action<T> test) where T : Form
         {
-            using (new Exchange())
+            Exchange.WithMainWindow("admin", main =>
             {
-                Ui.Run(() =>
-                {
-                    Exchange.SignIn("admin");
-                    using (var main = new MainForm())
-                    {
-                        main.Show();
-                        main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>())
-                            .Single(i => i.Name == menu).PerformClick();
-                        test(main.MdiChildren.OfType<T>().Single());
-                        main.Close();
-                    }
-                });
-            }
+                Window.Menu(main, menu);
+                test(main.MdiChildren.OfType<T>().Single());
+            });
         }
 
         /// <summary>Starts monitoring and waits for the first reply's rows.</summary>
