@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using GarriRel.Tests;
 using GarriRel.library;
@@ -84,8 +83,7 @@ namespace ExchangeRiskClient.Tests
         private static void ClickCard(ChartContractCard card, int y)
         {
             card.Refresh();
-            typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(card, new object[] { new MouseEventArgs(MouseButtons.Left, 1, card.Width / 2, y, 0) });
+            Ui.Call(card, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, card.Width / 2, y, 0));
         }
 
         #endregion

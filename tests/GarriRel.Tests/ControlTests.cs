@@ -88,8 +88,7 @@ namespace GarriRel.Tests
                     // 在“丙”列标题上点右键
                     Rectangle header = grid.GetCellDisplayRectangle(grid.Columns["c"].Index, -1, false);
                     var args = new MouseEventArgs(MouseButtons.Right, 1, header.X + 5, header.Y + 5, 0);
-                    typeof(DataGridView).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(grid, new object[] { args });
+                    Ui.Call(grid, "OnMouseUp", args);
                     Ui.Pump(100);
 
                     Assert.True(Field<ToolStripDropDown>(selector, "m_popup").Visible);

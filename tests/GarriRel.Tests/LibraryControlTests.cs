@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using GarriRel.tool;
 using Xunit;
@@ -32,18 +31,12 @@ namespace GarriRel.Tests
             var press = new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
             Cursor.Position = control.PointToScreen(p);
             Ui.Pump(50);
-            Call(control, "OnMouseMove", move);
-            Call(control, "OnMouseDown", press);
-            Call(control, "OnMouseUp", press);
-            Call(control, "OnClick", EventArgs.Empty);
-            Call(control, "OnMouseClick", press);
+            Ui.Call(control, "OnMouseMove", move);
+            Ui.Call(control, "OnMouseDown", press);
+            Ui.Call(control, "OnMouseUp", press);
+            Ui.Call(control, "OnClick", EventArgs.Empty);
+            Ui.Call(control, "OnMouseClick", press);
             Ui.Pump(50);
-        }
-
-        private static void Call(Control control, string name, EventArgs e)
-        {
-            typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
-                .Invoke(control, new object[] { e });
         }
     }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -42,6 +43,13 @@ namespace GarriRel.Tests
                 Thread.Sleep(10);
             }
             return true;
+        }
+
+        /// <summary>Calls one of a control's protected On... event methods, as Windows Forms does when input arrives.</summary>
+        public static void Call(Control control, string name, EventArgs e)
+        {
+            typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
         }
 
         /// <summary>Pumps the UI thread's messages for a while.</summary>
