@@ -304,7 +304,7 @@ namespace ExchangeRiskClient
                 {
                     view_main.Rows[index].Selected = true;
                     view_main.FirstDisplayedScrollingRowIndex = index;
-                    view_main.CurrentCell = view_main.Rows[index].Cells[MyKeys.OnLineAccount_account];
+                    view_main.CurrentCell = view_main.Rows[index].Cells[MyKeys.DataPacket_rsp_contractholdordertotalmonitor_ctname];
                 }
             }
             catch (Exception ex)
@@ -357,6 +357,7 @@ namespace ExchangeRiskClient
             view_main.RowsDefaultCellStyle.SelectionBackColor = GlobalInfo.g_cDataGridViewSkin.m_cSelectionRowsBackColor;
             view_main.RowsDefaultCellStyle.SelectionForeColor = GlobalInfo.g_cDataGridViewSkin.m_cSelectionRowsForeColor;
             view_main.RowsDefaultCellStyle.Font = GlobalInfo.g_oAccountLocalSystemInfo.m_fGridViewDefaultCellFont;
+            view_main.RowTemplate.DefaultCellStyle.Font = GlobalInfo.g_oAccountLocalSystemInfo.m_fGridViewDefaultCellFont;
             //冻结列头与行头高度大小
             view_main.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             view_main.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;

@@ -378,7 +378,7 @@ namespace ExchangeRiskClient
                     {
                         view_main.Rows[selectRow].Selected = true;
                         view_main.FirstDisplayedScrollingRowIndex = selectRow;
-                        view_main.CurrentCell = view_main.Rows[selectRow].Cells[MyKeys.OnLineAccount_account];
+                        view_main.CurrentCell = view_main.Rows[selectRow].Cells[MyKeys.DataPacket_rsp_holdordertotalmonitor_drcode];
                     }
                 }
             }
@@ -425,6 +425,7 @@ namespace ExchangeRiskClient
             view_main.RowsDefaultCellStyle.SelectionBackColor = GlobalInfo.g_cDataGridViewSkin.m_cSelectionRowsBackColor;
             view_main.RowsDefaultCellStyle.SelectionForeColor = GlobalInfo.g_cDataGridViewSkin.m_cSelectionRowsForeColor;
             view_main.RowsDefaultCellStyle.Font = GlobalInfo.g_oAccountLocalSystemInfo.m_fGridViewDefaultCellFont;
+            view_main.RowTemplate.DefaultCellStyle.Font = GlobalInfo.g_oAccountLocalSystemInfo.m_fGridViewDefaultCellFont;
 
             view_main.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             view_main.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;

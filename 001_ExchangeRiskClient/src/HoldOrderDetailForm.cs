@@ -466,7 +466,7 @@ namespace ExchangeRiskClient
                     {
                         view_main.Rows[_curindex].Selected = true;
                         view_main.FirstDisplayedScrollingRowIndex = _curindex;
-                        view_main.CurrentCell = view_main.Rows[_curindex].Cells[MyKeys.OnLineAccount_account];
+                        view_main.CurrentCell = view_main.Rows[_curindex].Cells[MyKeys.DataPacket_rsp_holdorderdetailmonitor_drcode];
                     }
                 }
             }
@@ -508,6 +508,7 @@ namespace ExchangeRiskClient
             view_main.RowsDefaultCellStyle.SelectionBackColor = GlobalInfo.g_cDataGridViewSkin.m_cSelectionRowsBackColor;
             view_main.RowsDefaultCellStyle.SelectionForeColor = GlobalInfo.g_cDataGridViewSkin.m_cSelectionRowsForeColor;
             view_main.RowsDefaultCellStyle.Font = GlobalInfo.g_oAccountLocalSystemInfo.m_fGridViewDefaultCellFont;
+            view_main.RowTemplate.DefaultCellStyle.Font = GlobalInfo.g_oAccountLocalSystemInfo.m_fGridViewDefaultCellFont;
 
             //表头
             view_main.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;

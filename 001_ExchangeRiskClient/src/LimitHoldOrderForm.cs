@@ -478,7 +478,7 @@ namespace ExchangeRiskClient
 
                     this.view_main.FirstDisplayedScrollingRowIndex = iSelectRowIndex;
 
-                    this.view_main.CurrentCell = this.view_main.Rows[iSelectRowIndex].Cells[MyKeys.OnLineAccount_account];
+                    this.view_main.CurrentCell = this.view_main.Rows[iSelectRowIndex].Cells[MyKeys.DataPacket_rsp_limitordermonitor_drcode];
                 }
             }
             catch (Exception ex)
@@ -528,6 +528,7 @@ namespace ExchangeRiskClient
             this.view_main.RowsDefaultCellStyle.SelectionBackColor = GlobalInfo.g_cDataGridViewSkin.m_cSelectionRowsBackColor;
             this.view_main.RowsDefaultCellStyle.SelectionForeColor = GlobalInfo.g_cDataGridViewSkin.m_cSelectionRowsForeColor;
             this.view_main.RowsDefaultCellStyle.Font = GlobalInfo.g_oAccountLocalSystemInfo.m_fGridViewDefaultCellFont;
+            this.view_main.RowTemplate.DefaultCellStyle.Font = GlobalInfo.g_oAccountLocalSystemInfo.m_fGridViewDefaultCellFont;
 
             //表头
             this.view_main.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;

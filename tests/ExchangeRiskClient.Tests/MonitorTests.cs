@@ -127,15 +127,17 @@ namespace ExchangeRiskClient.Tests
         }
 
         [Fact]
-        public void EachReplyStartsTheNextPollUntilStopped()
+        public void EachReplyKeepsTheCurrentRowAndStartsTheNextPollUntilStopped()
         {
             With<ContractHoldOrderTotalForm>("tsmi_contractholdordertotal", form =>
             {
                 var grid = Window.Get<DataGridView>(form, "view_main");
                 Window.Get<NumericUpDown>(form, "nud_interval").Value = 1;
                 var shown = Monitor(form);
+                grid.CurrentCell = grid.Rows[1].Cells["ctname"];
 
                 Assert.True(Ui.WaitUntil(() => grid.DataSource != shown, 4000), "no second poll");
+                Assert.Equal(1, grid.CurrentCell.RowIndex);
 
                 Window.Click(form, "b_monitor");
                 Ui.Pump(1500);
