@@ -1044,10 +1044,7 @@ namespace ExchangeRiskClient
         public static string WaitInOutStorage_req_did = "did";
         public static string WaitInOutStorage_req_rcid = "rcid";
         public static string WaitInOutStorage_req_stdate = "stdate";
-        /// <summary>
-        /// The end date is given the string "stdate", the same value as the start date key above.
-        /// </summary>
-        public static string WaitInOutStorage_req_eddate = "stdate";
+        public static string WaitInOutStorage_req_eddate = "eddate";
         public static string WaitInOutStorage_req_bsflag = "bsflag";
         public static string WaitInOutStorage_req_qty = "qty";
         /// <summary>

@@ -148,7 +148,7 @@ namespace ExchangeRiskClient
             this.nud_price.Minimum = 0;
             this.nud_price.Value = 0;
 
-            l_qty_desc.Text = string.Format("范围[{0}-{1}]", 0, m_maxScheduleNo);
+            l_qty_desc.Text = string.Format("范围[{0}-{1}]", this.nud_qty.Minimum, m_maxScheduleNo);
         }
         #endregion
 
@@ -349,8 +349,8 @@ namespace ExchangeRiskClient
                 {
                     bool gosend = false;//表示消息是否已成功发送
 
-                    // Stays disabled until a reply or the timeout re-enables it, so a second
-                    // request cannot be sent while one is pending.
+                    // Stays disabled until a reply, the timeout or a failed send re-enables it, so
+                    // a second request cannot be sent while one is pending.
                     this.b_submit.Enabled = false;
 
                     //向服务器发送提交信息
@@ -364,8 +364,8 @@ namespace ExchangeRiskClient
                     _Message.Content = GetSubmitContent();
 
                     this.m_oMessageClient.Notify(_Message.Receiver, _Message.oMessageDocument);
-                    // Set only after Notify returns. If Notify throws, the catch below runs and
-                    // the wait animation and timer never start.
+                    // Set only after Notify returns. If Notify throws, the catch below runs, the
+                    // wait animation and timer never start, and submit is enabled again.
                     gosend = true;
 
                     //添加等待动画
@@ -388,6 +388,10 @@ namespace ExchangeRiskClient
             catch (Exception ex)
             {
                 Program.g_HSLog.Write(ex);
+                // A send that fails gets no reply and starts no timer, so submit is given back here.
+                this.b_submit.Enabled = true;
+                this.l_errnotice.Visible = true;
+                this.l_errnotice.Text = "申请失败,请重试!";
             }
         }
         #endregion

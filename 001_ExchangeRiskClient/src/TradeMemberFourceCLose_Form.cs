@@ -835,17 +835,18 @@ namespace ExchangeRiskClient
                         // The default price is the last price. Closing a buy sells, so it takes
                         // the first buy level's price when there is one. Closing a sell takes the
                         // first sell level's price.
-                        decimal result = this.m_SelContract.QuoteInfo.n;
+                        // A contract with no quote or depth yet keeps the price at 0.
+                        decimal result = this.m_SelContract.QuoteInfo == null ? 0 : this.m_SelContract.QuoteInfo.n;
                         if (rb_close_buy.Checked)
                         {
-                            if (this.m_SelContract.QuotePVInfo.b != null && this.m_SelContract.QuotePVInfo.b.Count > 0)
+                            if (this.m_SelContract.QuotePVInfo != null && this.m_SelContract.QuotePVInfo.b != null && this.m_SelContract.QuotePVInfo.b.Count > 0)
                             {
                                 result = this.m_SelContract.QuotePVInfo.b[0].p;
                             }
                         }
                         else
                         {
-                            if (this.m_SelContract.QuotePVInfo.s != null && this.m_SelContract.QuotePVInfo.s.Count > 0)
+                            if (this.m_SelContract.QuotePVInfo != null && this.m_SelContract.QuotePVInfo.s != null && this.m_SelContract.QuotePVInfo.s.Count > 0)
                             {
                                 result = this.m_SelContract.QuotePVInfo.s[0].p;
                             }
@@ -905,8 +906,8 @@ namespace ExchangeRiskClient
                     {
                         this.rb_close_sell.Checked = true;
                     }
-                    // A radio change only updates the price, so the quantity limit is recomputed
-                    // here for the clicked contract and side.
+                    // The quantity limit is recomputed here for the clicked contract and side, also
+                    // when neither the contract nor the side changed.
                     this.InitQty();
                 }
             }
@@ -1094,17 +1095,19 @@ namespace ExchangeRiskClient
             {
                 return;
             }
-            decimal result = this.m_SelContract.QuoteInfo.n;
+            // The quantity limit follows the side, as the price below does.
+            this.InitQty();
+            decimal result = this.m_SelContract.QuoteInfo == null ? 0 : this.m_SelContract.QuoteInfo.n;
             if (rb_close_buy.Checked)
             {
-                if (this.m_SelContract.QuotePVInfo.b != null && this.m_SelContract.QuotePVInfo.b.Count > 0)
+                if (this.m_SelContract.QuotePVInfo != null && this.m_SelContract.QuotePVInfo.b != null && this.m_SelContract.QuotePVInfo.b.Count > 0)
                 {
                     result = this.m_SelContract.QuotePVInfo.b[0].p;
                 }
             }
             else
             {
-                if (this.m_SelContract.QuotePVInfo.s != null && this.m_SelContract.QuotePVInfo.s.Count > 0)
+                if (this.m_SelContract.QuotePVInfo != null && this.m_SelContract.QuotePVInfo.s != null && this.m_SelContract.QuotePVInfo.s.Count > 0)
                 {
                     result = this.m_SelContract.QuotePVInfo.s[0].p;
                 }

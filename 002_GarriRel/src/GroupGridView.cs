@@ -109,6 +109,14 @@ namespace GarriRel
                     col.SortMode = DataGridViewColumnSortMode.NotSortable; //禁用表头排序                    
                 }
 
+                // Rows of an earlier binding, grouped or plain, are dropped before the new groups
+                // are added; a plain binding must also be released, or Rows.Add throws.
+                if (value is IEnumerable || value is DataTable || value is DataSet)
+                {
+                    base.DataSource = null;
+                    Rows.Clear();
+                }
+
                 //绑定数据源
                 if (value is IEnumerable)
                 {
@@ -153,10 +161,11 @@ namespace GarriRel
 
             PropertyInfo groupProperty = type.GetProperty(GroupFieldName);
 
-            // The key is the property's ToString(). Groups keep the order of their first
-            // occurrence, so values 2, 1, 2 give groups "2" then "1".
+            // The key is the property's text, and a null value gives an empty key, as DBNull does
+            // for a table. Groups keep the order of their first occurrence, so values 2, 1, 2 give
+            // groups "2" then "1".
             var qGroup = from item in enumerable.Cast<object>()
-                         group item by groupProperty.GetValue(item, null).ToString() into grp
+                         group item by Convert.ToString(groupProperty.GetValue(item, null)) into grp
                          select grp;
 
             // Values are read in column order by DataPropertyName. Each name must be a public

@@ -81,8 +81,10 @@ namespace GarriRel
         public bool IsIconHit(DataGridViewCellMouseEventArgs e)
         {
             System.Drawing.Rectangle rect = ParentGridView.GetRowDisplayRectangle(e.RowIndex, false);
-            // e.X is relative to the clicked cell, so it is moved into grid coordinates first.
-            int x = e.X + ParentGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Left;
+            // e.X is relative to the clicked cell, so it is moved into grid coordinates first, and
+            // then by the horizontal scroll, which Paint takes off the glyph.
+            int x = e.X + ParentGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Left
+                + ParentGridView.HorizontalScrollingOffset;
 
             if (x > rect.Left + 5 && x < rect.Left + 15 &&
                 e.Y > (rect.Height - 1 - 5) / 2 - 2 && e.Y < (rect.Height - 1 - 5) / 2 + 10 - 2)
@@ -157,14 +159,17 @@ namespace GarriRel
                 graphics.FillRectangle(gridLinePen, rowBounds.Left, rowBounds.Top + rowBounds.Height - 2, width, 2);
             }
 
-            StringFormat format = new StringFormat();
-            format.LineAlignment = StringAlignment.Center;
+            using (StringFormat format = new StringFormat())
+            using (Font Font = new Font(ParentGridView.Font, FontStyle.Bold))
+            using (Brush textBrush = new SolidBrush(ParentGridView.DefaultCellStyle.ForeColor))
+            {
+                format.LineAlignment = StringAlignment.Center;
 
-            //draw text
-            Font Font = new Font(ParentGridView.Font, FontStyle.Bold);
-            // The title is drawn once across the row, starting 20 px in to clear the glyph at +5.
-            // It moves with horizontal scrolling.
-            graphics.DrawString(Title, Font, new SolidBrush(ParentGridView.DefaultCellStyle.ForeColor), rowBounds.Left - ParentGridView.HorizontalScrollingOffset + 20, rowBounds.Top + rowBounds.Height / 2, format);
+                //draw text
+                // The title is drawn once across the row, starting 20 px in to clear the glyph at +5.
+                // It moves with horizontal scrolling.
+                graphics.DrawString(Title, Font, textBrush, rowBounds.Left - ParentGridView.HorizontalScrollingOffset + 20, rowBounds.Top + rowBounds.Height / 2, format);
+            }
 
 
             int x = rowBounds.Left - ParentGridView.HorizontalScrollingOffset + 5;       //the x coordinate of the left side of the box.
@@ -190,22 +195,22 @@ namespace GarriRel
                 int width2 = 8;           //the width of the box
                 int height = 8;          //the height of the box
 
-                //draw the box
-                graphics.DrawRectangle(new Pen(SystemBrushes.ControlDark), x, y, width2, height);
-                graphics.FillRectangle(new SolidBrush(Color.White), x + 1, y + 1, width2 - 1, height - 1);
-
-                //draw the '-' 
-                graphics.DrawLine(
-                new Pen(new SolidBrush(Color.FromArgb(255, 0, 0, 0))),
-                    x + 2, y + 4, x + width2 - 2, y + 4);
-
-                //if it is not expanded, draw '+'
-                if (IsExpanded == false)
+                using (Pen boxPen = new Pen(SystemBrushes.ControlDark))
+                using (Pen signPen = new Pen(Color.FromArgb(255, 0, 0, 0)))
                 {
-                    // Adding the vertical bar turns the '-' into a '+' for collapsed groups.
-                    graphics.DrawLine(
-                        new Pen(new SolidBrush(Color.FromArgb(255, 0, 0, 0))),
-                        x + 4, y + 2, x + 4, y + height - 2);
+                    //draw the box
+                    graphics.DrawRectangle(boxPen, x, y, width2, height);
+                    graphics.FillRectangle(Brushes.White, x + 1, y + 1, width2 - 1, height - 1);
+
+                    //draw the '-' 
+                    graphics.DrawLine(signPen, x + 2, y + 4, x + width2 - 2, y + 4);
+
+                    //if it is not expanded, draw '+'
+                    if (IsExpanded == false)
+                    {
+                        // Adding the vertical bar turns the '-' into a '+' for collapsed groups.
+                        graphics.DrawLine(signPen, x + 4, y + 2, x + 4, y + height - 2);
+                    }
                 }
             }
         }

@@ -136,6 +136,12 @@ namespace ExchangeRiskClient.Tests
                 Assert.True(Window.Get<RadioButton>(form, "rb_close_buy").Checked);
                 Assert.Equal(held, qty.Maximum);
 
+                // Switching the side by hand moves the limit to that side's holdings and back.
+                Window.Get<RadioButton>(form, "rb_close_sell").Checked = true;
+                Assert.Equal(HeldQty(Account, Silver, 2), qty.Maximum);
+                Window.Get<RadioButton>(form, "rb_close_buy").Checked = true;
+                Assert.Equal(held, qty.Maximum);
+
                 qty.Value = 10;
                 Window.Click(form, "b_fource_close");
 
@@ -208,6 +214,26 @@ namespace ExchangeRiskClient.Tests
                 // Rows are 22 high under the contract name: the buy card lists 买1 first, the sell card 卖5 to 卖1.
                 Assert.True(Ui.WaitUntil(() => { ClickCard(buy, 33); return price.Value == depth.b[0].p; }));
                 Assert.True(Ui.WaitUntil(() => { ClickCard(sell, 22 * 5 + 11); return price.Value == depth.s[0].p; }));
+            });
+        }
+
+        [Fact]
+        public void AContractWithNoQuoteYetStillTakesTheNextPush()
+        {
+            WithDialog(form =>
+            {
+                Refresh(form, Account);
+                var buy = Window.Get<ChartContractCard>(form, "ccc_order_buy");
+                var price = Window.Get<NumericUpDown>(form, "nud_price");
+                // Copper is chosen while the client holds no quote or depth yet, as before the first quote arrives.
+                GlobalInfo.g_oQuoteList = new QuoteArrayList();
+                GlobalInfo.g_oQuotePVList = new QuotePVArrayList();
+                Window.Get<ComboBox>(form, "cb_contract").SelectedValue = 2L;
+                Assert.Equal(0, price.Value);
+
+                QuotePV depth = null;
+                Assert.True(Ui.WaitUntil(() => (depth = GlobalInfo.g_oQuotePVList.GetLock(2)) != null));
+                Assert.True(Ui.WaitUntil(() => { ClickCard(buy, 33); return price.Value == depth.b[0].p; }));
             });
         }
     }

@@ -54,7 +54,7 @@ namespace GarriRel.Tests
                 table.Rows.Add("al1002", "0002");
                 table.Rows.Add("cu1001", "0003");
 
-                var grid = new GroupGridView { Dock = DockStyle.Fill, GroupFieldName = "Contract" };
+                var grid = new GroupGridView { Dock = DockStyle.Fill, GroupFieldName = "Contract", AutoGenerateColumns = false };
                 grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Contract" });
                 grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Member" });
                 grid.DataSource = table;
@@ -78,8 +78,28 @@ namespace GarriRel.Tests
 
                     LibraryControlInput.Click(grid, iconPoint);
                     Assert.Equal("V--V-", Visibility(grid));
+
+                    // Each new data source replaces the rows, also after a plain binding.
+                    grid.GroupFieldName = "";
+                    grid.DataSource = table;
+                    Assert.Equal(3, grid.Rows.Count);
+                    grid.GroupFieldName = "Contract";
+                    grid.DataSource = table;
+                    grid.DataSource = table;
+                    Assert.Equal("V--V-", Visibility(grid));
+
+                    // Items whose group value is null form one group with an empty title.
+                    grid.DataSource = new List<Holding> { new Holding { Contract = "cu1001", Member = "0001" }, new Holding { Member = "0003" } };
+                    Assert.Equal(new[] { "cu1001", "" }, grid.Rows.OfType<GroupGridViewRow>().Select(r => r.Title));
+                    Assert.Equal(4, grid.Rows.Count);
                 }
             });
+        }
+
+        private class Holding
+        {
+            public string Contract { get; set; }
+            public string Member { get; set; }
         }
 
         private static string Visibility(DataGridView grid)
@@ -113,6 +133,13 @@ namespace GarriRel.Tests
                     Assert.Equal(new[] { "持仓", "委托" }, clicked);
                     Assert.Equal(new[] { TabStatus.Common, TabStatus.Selected, TabStatus.Common },
                         tabs.TabItems.Select(t => t.TabStatus).ToArray());
+
+                    // A tab added after the first layout gets its place on the next paint.
+                    tabs.TabItems.Add(new TabItem { Text = "资金", ParentControl = tabs });
+                    tabs.Refresh();
+                    Assert.True(Ui.WaitUntil(() => tabs.TabItems[3].Points[1].X > tabs.TabItems[2].Points[1].X));
+                    LibraryControlInput.Click(tabs, Middle(tabs.TabItems[3]));
+                    Assert.Equal(new[] { "持仓", "委托", "资金" }, clicked);
                 }
             });
         }

@@ -50,6 +50,10 @@ namespace GarriRel.Tests
             Assert.Contains("<customname>风控</customname>", first);
             Assert.Equal(new byte[] { 0x1f, 0x8b }, new[] { bytes[0], bytes[1] });
             Assert.Equal(first, second);
+
+            // Text that is not XML is refused before the file is touched.
+            Assert.ThrowsAny<System.Xml.XmlException>(() => HSXmlCrypto.Instance().SaveXmlFile(path, "<holysky><system>"));
+            Assert.Equal(first, HSXmlCrypto.Instance().LoadXmlFile(path));
             File.Delete(path);
         }
 
@@ -75,6 +79,19 @@ namespace GarriRel.Tests
                 {
                     Thread.Sleep(100);
                 }
+
+                // A burst of messages is written within a pass or two, not one message per 200 ms.
+                string[] burst = new string[20];
+                for (int i = 0; i < burst.Length; i++)
+                {
+                    burst[i] = "[Other:][" + text + " #" + i + "]";
+                    log.Write(new LogMsg { m_MessageText = text + " #" + i });
+                }
+                for (int i = 0; i < 15 && !Array.TrueForAll(burst, b => Read(file).Contains(b)); i++)
+                {
+                    Thread.Sleep(100);
+                }
+                Assert.All(burst, b => Assert.Contains(b, Read(file)));
             }
             Assert.Contains("[Err:][" + text + "]", Read(file));
         }

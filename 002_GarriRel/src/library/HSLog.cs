@@ -69,14 +69,18 @@ namespace GarriRel.library
         {
             while (!m_bClose)
             {
-                // At most one message is written per 200 ms pass, so a busy producer fills the
-                // queue faster than it drains.
-                if (m_MsgQueue.Count > 0)
+                // Each 200 ms pass writes every queued message, so a busy producer does not
+                // outrun the writer. The count is checked again under the lock, because Dispose
+                // may clear the queue in between.
+                while (m_MsgQueue.Count > 0 && !m_bClose)
                 {
                     LogMsg msg = null;
                     lock (m_MsgQueue)
                     {
-                        msg = m_MsgQueue.Dequeue();
+                        if (m_MsgQueue.Count > 0)
+                        {
+                            msg = m_MsgQueue.Dequeue();
+                        }
                     }
                     if (msg != null)
                     {
@@ -257,13 +261,16 @@ namespace GarriRel.library
         public void Dispose()
         {
             // Only the first call has effect; queued messages not yet written are discarded rather
-            // than flushed.
+            // than flushed. The writer is closed by the worker thread when its loop ends, so it is
+            // never closed while a message is being written.
             if (!m_bClose)
             {
                 m_bClose = true;
 
-                FileClose();
-                m_MsgQueue.Clear();
+                lock (m_MsgQueue)
+                {
+                    m_MsgQueue.Clear();
+                }
             }
         }
     }

@@ -99,25 +99,18 @@ namespace GarriRel.library
         //加密
         private void EncryptionXml(string path, string content)
         {
-            try
+            XmlDocument doc = new XmlDocument();
+            doc.XmlResolver = null;
+            // Content is parsed before the file is opened, so text that is not well-formed XML
+            // throws and leaves the file as it was. A failure reaches the caller; LoadXmlFile
+            // still returns the content it read.
+            doc.LoadXml(content);
+            using (FileStream fortest = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.Read))
             {
-                using (FileStream fortest = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.Read))
+                using (GZipStream unzip = new GZipStream(fortest, CompressionMode.Compress))
                 {
-                    using (GZipStream unzip = new GZipStream(fortest, CompressionMode.Compress))
-                    {
-                        XmlDocument doc = new XmlDocument();
-                        doc.XmlResolver = null;
-                        // Content is parsed first, so text that is not well-formed XML throws
-                        // before anything is written to the stream, though FileMode.Create has
-                        // already emptied the file.
-                        doc.LoadXml(content);
-                        doc.Save(unzip);
-                    }
+                    doc.Save(unzip);
                 }
-
-            }
-            catch
-            {
             }
         }
         public void SaveXmlFile(string path, string content)

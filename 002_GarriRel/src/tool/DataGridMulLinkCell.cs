@@ -29,6 +29,12 @@ namespace GarriRel.tool
                     base.Paint(graphics, clipBounds, recs[i], rowIndex, cellState, values[i], values[i], errorText, cellStyle, advancedBorderStyle, paintParts);
                 }
             }
+            else
+            {
+                // With no links the cell is still painted, empty, and holds no link rectangles.
+                recs = null;
+                base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, string.Empty, errorText, cellStyle, advancedBorderStyle, paintParts);
+            }
         }
 
         /// <summary>

@@ -80,12 +80,12 @@ namespace GarriRel.tool
             int h = rectangle.Height;
             int d = radius << 1;
 
-            graphicsPath.AddLine(l + radius, t, l + w - radius, t);
-            graphicsPath.AddLine(l + w, t + radius, l + w, t + h - radius);
+            graphicsPath.AddLine(l, t, l + w, t);
+            graphicsPath.AddLine(l + w, t, l + w, t + h - radius);
             graphicsPath.AddArc(l + w - d, t + h - d, d, d, 0, 90);
             graphicsPath.AddLine(l + w - radius, t + h, l + radius, t + h);
             graphicsPath.AddArc(l, t + h - d, d, d, 90, 90);
-            graphicsPath.AddLine(l, t + h - radius, l, t + radius);
+            graphicsPath.AddLine(l, t + h - radius, l, t);
 
             graphicsPath.CloseFigure();
 

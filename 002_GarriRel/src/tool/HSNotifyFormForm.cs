@@ -199,7 +199,7 @@ namespace GarriRel.tool
 
         private void NTNotifyFormForm_MouseHover(object sender, EventArgs e)
         {
-            SetActiveForm(false);
+            SetActiveForm(true);
         }
 
         private void richTextBox_DoubleClick(object sender, EventArgs e)
@@ -223,8 +223,9 @@ namespace GarriRel.tool
         private void NTNotifyFormForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             this.Hide();
-            // Closing is cancelled so the same instance stays reusable; it is only hidden.
-            e.Cancel = true;
+            // A close by the user is cancelled so the same instance stays reusable; it is only
+            // hidden. Application exit and system shutdown close it.
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
         }
 
         private System.ComponentModel.IContainer components;

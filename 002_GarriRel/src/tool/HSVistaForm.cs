@@ -219,11 +219,16 @@ namespace GarriRel.tool
                 }
 
                 //画标题
-                graph.DrawIcon(new Icon(this.Icon, 16 ,16), 7, 7);
-                graph.DrawString(this.Text, new Font(this.Font, FontStyle.Bold), new SolidBrush(m_cTitleFontColor), new PointF(25, 8));
-                // The note is right-aligned by a rough estimate of 10 pixels per character. For
-                // example, with Width 406 and a 4-character note, x is 406 - 150 - 40 = 216.
-                graph.DrawString(m_szTopDescript, new Font(this.Font, FontStyle.Underline), new SolidBrush(m_cTitleFontColor), new PointF(this.Width - 150 - m_szTopDescript.Length * 10, 8));
+                using (Icon icon = new Icon(this.Icon, 16, 16))
+                using (Font titleFont = new Font(this.Font, FontStyle.Bold), noteFont = new Font(this.Font, FontStyle.Underline))
+                using (Brush titleBrush = new SolidBrush(m_cTitleFontColor))
+                {
+                    graph.DrawIcon(icon, 7, 7);
+                    graph.DrawString(this.Text, titleFont, titleBrush, new PointF(25, 8));
+                    // The note is right-aligned by a rough estimate of 10 pixels per character. For
+                    // example, with Width 406 and a 4-character note, x is 406 - 150 - 40 = 216.
+                    graph.DrawString(m_szTopDescript, noteFont, titleBrush, new PointF(this.Width - 150 - m_szTopDescript.Length * 10, 8));
+                }
             }
         }
 
@@ -389,10 +394,12 @@ namespace GarriRel.tool
                 objgp.AddArc(X, Y, Radius, Radius, 180, 90);                 //左上角
                 objgp.AddArc(W - Radius, Y, Radius, Radius + 5, 270, 90);    //右上角
                 objgp.AddArc(W - Radius, H - Radius, Radius, Radius, 0, 90); //右下角
-                objgp.AddArc(X, H - 1, Radius, Radius, 90, 90);              //左下角
+                objgp.AddArc(X, H - Radius, Radius, Radius, 90, 90);         //左下角
                 objgp.CloseAllFigures();
                 this.Region = new Region(objgp);
+                objGraphics.Dispose();
             }
+            objgp.Dispose();
         }
 
         /// <summary>

@@ -69,9 +69,9 @@ namespace GarriRel.tool
         /// <param name="splitwidth">开始位置</param>
         public void CalculatePoints(int heightorwidth, int splitwidth, Padding padding)
         {
-            // Positions are computed only once. Later calls, even after items are added or the
-            // size changes, keep the old points.
-            if (Count > 0 && !_isCalculate)
+            // Positions are computed on every call, so tabs added later and size changes get
+            // their points too.
+            if (Count > 0)
             {
                 for (int i = 0; i < Count; i++)
                 {

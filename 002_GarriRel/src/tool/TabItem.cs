@@ -277,11 +277,16 @@ namespace GarriRel.tool
             Font font = this.TabStatus != TabStatus.Common ?
                 ParentControl.SelectedFont : ParentControl.CommonFont;
             g.DrawPolygon(pen, _Points);
+            pen.Dispose();
             // The fill uses the same colour as the outline, so the pen only smooths the polygon
             // edge.
-            g.FillPolygon(new SolidBrush(bc), _Points);
+            using (Brush fill = new SolidBrush(bc))
+            {
+                g.FillPolygon(fill, _Points);
+            }
 
             using (StringFormat sf = new StringFormat())
+            using (Brush textBrush = new SolidBrush(fc))
             {
                 sf.LineAlignment = StringAlignment.Center;
                 sf.Alignment = StringAlignment.Center;
@@ -291,7 +296,7 @@ namespace GarriRel.tool
                     // Vertical tabs draw the text top to bottom inside the width-by-length box
                     // that starts at point 0.
                     sf.FormatFlags = StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
-                    g.DrawString(Text, font, new SolidBrush(fc), new Rectangle(_Points[0].X,
+                    g.DrawString(Text, font, textBrush, new Rectangle(_Points[0].X,
                         _Points[0].Y + 2, _heightorwidth, TabLayoutLength), sf);
                 }
                 else
@@ -299,7 +304,7 @@ namespace GarriRel.tool
                     sf.FormatFlags = StringFormatFlags.NoWrap;
                     // The horizontal text box starts at point 4 and spans the tab's length,
                     // leaving out the slanted tip.
-                    g.DrawString(Text, font, new SolidBrush(fc), new Rectangle(_Points[4].X,
+                    g.DrawString(Text, font, textBrush, new Rectangle(_Points[4].X,
                         _Points[1].Y + 2, TabLayoutLength, _heightorwidth), sf);
                 }
             }

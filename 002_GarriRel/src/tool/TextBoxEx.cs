@@ -91,6 +91,11 @@ namespace GarriRel.tool
             base.OnTextChanged(e);
         }
 
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            lblwaterText.Visible = (base.Text == string.Empty) & Enabled;
+            base.OnEnabledChanged(e);
+        }
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
