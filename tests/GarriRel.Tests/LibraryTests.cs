@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Threading;
 using GarriRel.library;
 using GarriRel.message;
 using Xunit;
@@ -75,10 +74,7 @@ namespace GarriRel.Tests
             using (var log = new HSLog())
             {
                 log.Write(new InvalidOperationException(text));
-                for (int i = 0; i < 50 && !(File.Exists(file) && Read(file).Contains(text)); i++)
-                {
-                    Thread.Sleep(100);
-                }
+                Ui.WaitUntil(() => File.Exists(file) && Read(file).Contains(text), 5000);
 
                 // A burst of messages is written within a pass or two, not one message per 200 ms.
                 string[] burst = new string[20];
@@ -87,10 +83,7 @@ namespace GarriRel.Tests
                     burst[i] = "[Other:][" + text + " #" + i + "]";
                     log.Write(new LogMsg { m_MessageText = text + " #" + i });
                 }
-                for (int i = 0; i < 15 && !Array.TrueForAll(burst, b => Read(file).Contains(b)); i++)
-                {
-                    Thread.Sleep(100);
-                }
+                Ui.WaitUntil(() => Array.TrueForAll(burst, b => Read(file).Contains(b)), 1500);
                 Assert.All(burst, b => Assert.Contains(b, Read(file)));
             }
             Assert.Contains("[Err:][" + text + "]", Read(file));
