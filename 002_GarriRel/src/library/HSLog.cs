@@ -57,15 +57,14 @@ namespace GarriRel.library
             }
 
             // The writer loop runs on a pool thread until Dispose sets m_bClose.
-            WaitCallback waitCallback = Woke;
-            ThreadPool.QueueUserWorkItem(waitCallback);
+            ThreadPool.QueueUserWorkItem(Work);
         }
 
         /// <summary>
         /// 线程循环
         /// </summary>
         /// <param name="state"></param>
-        private void Woke(object state)
+        private void Work(object state)
         {
             while (!m_bClose)
             {

@@ -16,7 +16,7 @@ namespace GarriRel.tool
 
         protected Rectangle WorkAreaRectangle;      // 工作区域 
 
-        private Del_ShowHisMsg bb;//创建事件
+        private Del_ShowHisMsg _ShowHisMsg;//创建事件
 
         [DllImport("user32.dll")]
         static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
@@ -49,11 +49,11 @@ namespace GarriRel.tool
         {
             add
             {
-                bb += value;
+                _ShowHisMsg += value;
             }
             remove
             {
-                bb -= value;
+                _ShowHisMsg -= value;
             }
         }
 
@@ -207,7 +207,7 @@ namespace GarriRel.tool
             
             // With no ShowHisMsg subscriber a double-click does nothing and the fade cycle goes
             // on.
-            if (bb != null)
+            if (_ShowHisMsg != null)
             {
                 TimerUp.Enabled = false;
                 TimerStay.Enabled = false;
@@ -216,7 +216,7 @@ namespace GarriRel.tool
                 // is not covered by this topmost window.
                 this.Opacity = 0;
                 this.Hide();
-                bb();
+                _ShowHisMsg();
             }
         }
 

@@ -738,8 +738,7 @@ namespace GarriRel.tool
                 if ((e.Button == MouseButtons.Left && e.Y > m_FormEdge && e.Y < m_Top.Height)
                     || b_IsMoveForm == true)
                 {
-                    Point p = new Point();
-                    p = Control.MousePosition;
+                    Point p = Control.MousePosition;
                     // m_MouseOffset holds the negated client point of the press, so the grab point
                     // stays under the cursor. For example, a press at (40,10) with the mouse at
                     // screen (500,300) puts the form at (460,290).
@@ -808,9 +807,7 @@ namespace GarriRel.tool
             if (pictureBoxMin.Visible == true && pictureBoxMax.Visible == true)
             {
                 {
-                    Point p;
-                    p = new Point();
-                    p = PointToClient(Control.MousePosition);
+                    Point p = PointToClient(Control.MousePosition);
                     // Only a double-click inside the title strip toggles maximize. Elsewhere it
                     // does nothing.
                     if (p.Y <= m_Top.Height)

@@ -112,9 +112,9 @@ namespace GarriRel.tool
                         g.Clear(this.BackColor);
                         g.SmoothingMode = SmoothingMode.HighQuality;
                         // CalculatePoints runs on every render, so layout follows resizes and
-                        // property changes. When the layout's underlying value is 0 the client
-                        // height is passed as the extent, otherwise the client width.
-                        TabItems.CalculatePoints((byte)this.TabAlignLayout == 0 ? rectangle.Height: rectangle.Width,this.Splitwidth,this.Padding);
+                        // property changes. A horizontal layout passes the client height as the
+                        // extent, a vertical one the client width.
+                        TabItems.CalculatePoints(this.TabAlignLayout == TabAlignLayout.Horizonal ? rectangle.Height: rectangle.Width,this.Splitwidth,this.Padding);
                         TabItems.Render(g);
                         g.Dispose();
                     }
