@@ -448,7 +448,7 @@ namespace ExchangeRiskClient
             // later, by the monitor button, the pager or the timer.
             m_oMessageClient.Connect(HSMessageServer.ServerSite);
 
-            string szFilter = string.Format(GlobalInfo.g_MsgFormat_Post, (int)enHSMessageType.Request, (int)DefineDictionary._enumAccount_request.Subscibe_CommandTaskNumChange);
+            string szFilter = string.Format(GlobalInfo.g_MsgFormat_Post, (int)MyCommand.DataPacket_Type_Quote, (int)DefineDictionary._enumAccount_request.Subscibe_CommandTaskNumChange);
             m_oMessageClient.Subscibe(szFilter);
             #endregion
 

@@ -472,7 +472,7 @@ namespace ExchangeRiskClient
                 switch (msg.MsgId)
                 {
                    
-                    case 11039://交易商持货单汇总监控
+                    case (int)MessageID.ID_Monitor_HoldorderTotal://交易商持货单汇总监控
                         {
                             if (msg.MsgType == enHSMessageType.Response)
                             {
@@ -518,7 +518,7 @@ namespace ExchangeRiskClient
             // built the grid.
             m_oMessageClient.MessageReceived += new EventHandler<MessageEventArgs>(Message_MessageReceived);
             m_oMessageClient.Connect(HSMessageServer.ServerSite);
-            string szSubscibeCondition = string.Format(GlobalInfo.g_MsgFormat_Post, 1, 7);
+            string szSubscibeCondition = string.Format(GlobalInfo.g_MsgFormat_Post, (int)MyCommand.DataPacket_Type_Quote, (int)enHSMessageType.Post);
             m_oMessageClient.Subscibe(szSubscibeCondition);
             SetFormStyle();
             SetLanguage();
@@ -554,7 +554,7 @@ namespace ExchangeRiskClient
                 {
                     HSMessageStruct msgstru = new HSMessageStruct();
                     // Every request uses message id 11039, the same id MsgResponse matches on.
-                    msgstru.Sign = string.Format(GlobalInfo.g_MsgFormat, 11039, 1, GlobalInfo.g_iMsgQuantity);
+                    msgstru.Sign = string.Format(GlobalInfo.g_MsgFormat, (int)MessageID.ID_Monitor_HoldorderTotal, (int)enHSMessageType.Request, GlobalInfo.g_iMsgQuantity);
                     msgstru.Sender = m_szIdentity;
                     msgstru.Receiver = Program.g_BizComm.ServiceIdentity;
                    
@@ -587,7 +587,7 @@ namespace ExchangeRiskClient
                     // ignored until monitoring has been started once, and it still works after
                     // monitoring is stopped.
                     HSMessageStruct msgstru = new HSMessageStruct();
-                    msgstru.Sign = string.Format(GlobalInfo.g_MsgFormat, 11039, 1, GlobalInfo.g_iMsgQuantity);
+                    msgstru.Sign = string.Format(GlobalInfo.g_MsgFormat, (int)MessageID.ID_Monitor_HoldorderTotal, (int)enHSMessageType.Request, GlobalInfo.g_iMsgQuantity);
                     msgstru.Sender = m_szIdentity;
                     msgstru.Receiver = Program.g_BizComm.ServiceIdentity;
                     // This writes into the stored condition dictionary, so later timer ticks keep
@@ -639,7 +639,7 @@ namespace ExchangeRiskClient
                     // Starting sends the first request at once and does not start the timer. The
                     // timer is first started when this reply comes back through MsgResponse.
                     HSMessageStruct msgstru = new HSMessageStruct();
-                    msgstru.Sign = string.Format(GlobalInfo.g_MsgFormat, 11039, 1, GlobalInfo.g_iMsgQuantity);
+                    msgstru.Sign = string.Format(GlobalInfo.g_MsgFormat, (int)MessageID.ID_Monitor_HoldorderTotal, (int)enHSMessageType.Request, GlobalInfo.g_iMsgQuantity);
                     msgstru.Sender = m_szIdentity;
                     msgstru.Receiver = Program.g_BizComm.ServiceIdentity;
                     Dictionary<string, object> condition = new Dictionary<string, object>();

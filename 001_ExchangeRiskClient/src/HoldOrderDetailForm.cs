@@ -552,8 +552,8 @@ namespace ExchangeRiskClient
                 switch (msg.MsgId)
                 {
                     // This is the same message id the timer, the pager and the start button send.
-                    case 11040:     // 使用X条件获取监控列表
-                        if (msg.MsgType == enHSMessageType.TMSG_PUBLISH)
+                    case (int)MessageID.ID_Monitor_HoldorderDetail:     // 使用X条件获取监控列表
+                        if (msg.MsgType == enHSMessageType.Response)
                         {
                             // If Content is not a dictionary, _data is null and the next line
                             // throws. The catch then logs it, and the timer restart below is
@@ -619,7 +619,7 @@ namespace ExchangeRiskClient
                     HSMessageStruct _msg = new HSMessageStruct();
                     // The same id and arguments are used by the pager and the start button.
                     // Replies to all three go through the same handler.
-                    _msg.Sign = string.Format(GlobalInfo.g_MsgFormat, 11040, 1, GlobalInfo.g_iMsgQuantity);
+                    _msg.Sign = string.Format(GlobalInfo.g_MsgFormat, (int)MessageID.ID_Monitor_HoldorderDetail, (int)enHSMessageType.Request, GlobalInfo.g_iMsgQuantity);
                     _msg.Sender = m_szIdentity;
                     _msg.Receiver = Program.g_BizComm.ServiceIdentity;
                     _msg.Content = m_dirCondition;
@@ -647,7 +647,7 @@ namespace ExchangeRiskClient
                 if (m_dirCondition != null)
                 {
                     HSMessageStruct _msg = new HSMessageStruct();
-                    _msg.Sign = string.Format(GlobalInfo.g_MsgFormat, 11040, 1, GlobalInfo.g_iMsgQuantity);
+                    _msg.Sign = string.Format(GlobalInfo.g_MsgFormat, (int)MessageID.ID_Monitor_HoldorderDetail, (int)enHSMessageType.Request, GlobalInfo.g_iMsgQuantity);
                     _msg.Sender = m_szIdentity;
                     _msg.Receiver = Program.g_BizComm.ServiceIdentity;
                     // The pager counts from 1 and the request from 0, so pager page 3 asks for 2.
@@ -705,7 +705,7 @@ namespace ExchangeRiskClient
 
                     #region 发送监控请求
                     HSMessageStruct _msg = new HSMessageStruct();
-                    _msg.Sign = string.Format(GlobalInfo.g_MsgFormat, 11040, 1, GlobalInfo.g_iMsgQuantity);
+                    _msg.Sign = string.Format(GlobalInfo.g_MsgFormat, (int)MessageID.ID_Monitor_HoldorderDetail, (int)enHSMessageType.Request, GlobalInfo.g_iMsgQuantity);
                     _msg.Sender = m_szIdentity;
                     _msg.Receiver = Program.g_BizComm.ServiceIdentity;
                     Dictionary<string, object> _content = new Dictionary<string, object>();

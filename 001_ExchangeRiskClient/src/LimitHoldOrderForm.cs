@@ -577,7 +577,7 @@ namespace ExchangeRiskClient
                 switch (msg.MsgId)
                 {
                     case (int)enMsgType.BIZ_HOLDORDER_CURRENT_MONITOR://委托单监控
-                        if (msg.MsgType == enHSMessageType.MSG_REPLY)//响应消息
+                        if (msg.MsgType == enHSMessageType.Response)//响应消息
                         {
                             // The content is expected to be a Dictionary. If it is anything else,
                             // _dirBody is null and ContainsKey throws into the catch, which skips
@@ -623,7 +623,7 @@ namespace ExchangeRiskClient
             m_oMessageClient.Connect(HSMessageServer.ServerSite);
 
             //消息注册
-            string szRegMsg = string.Format(GlobalInfo.g_MsgFormat_Post, (int)enMsgType.BIZ_HOLDORDER_CURRENT_LISTENER, (int)enHSMessageType.MSG_GETTONTIFY);
+            string szRegMsg = string.Format(GlobalInfo.g_MsgFormat_Post, (int)enMsgType.BIZ_HOLDORDER_CURRENT_LISTENER, (int)enHSMessageType.Post);
             m_oMessageClient.Subscibe(szRegMsg);
 
             this.SetFormStyle();
@@ -661,7 +661,7 @@ namespace ExchangeRiskClient
                 if (m_dirCondition != null)
                 {
                     HSMessageStruct msg = new HSMessageStruct();
-                    msg.Sign = string.Format(GlobalInfo.g_MsgFormat, (int)enMsgType.BIZ_HOLDORDER_CURRENT_MONITOR, (int)enHSMessageType.MSG_POSTMESSAGE, GlobalInfo.g_iMsgQuantity);
+                    msg.Sign = string.Format(GlobalInfo.g_MsgFormat, (int)enMsgType.BIZ_HOLDORDER_CURRENT_MONITOR, (int)enHSMessageType.Request, GlobalInfo.g_iMsgQuantity);
                     msg.Sender = m_szIdentity;
                     msg.Receiver = Program.g_BizComm.ServiceIdentity;
                     msg.Content = m_dirCondition;
@@ -693,7 +693,7 @@ namespace ExchangeRiskClient
                 if (m_dirCondition != null)
                 {
                     HSMessageStruct msg = new HSMessageStruct();
-                    msg.Sign = string.Format(GlobalInfo.g_MsgFormat, (int)enMsgType.BIZ_HOLDORDER_CURRENT_MONITOR, (int)enHSMessageType.MSG_POSTMESSAGE, GlobalInfo.g_iMsgQuantity);
+                    msg.Sign = string.Format(GlobalInfo.g_MsgFormat, (int)enMsgType.BIZ_HOLDORDER_CURRENT_MONITOR, (int)enHSMessageType.Request, GlobalInfo.g_iMsgQuantity);
                     msg.Sender = m_szIdentity;
                     msg.Receiver = Program.g_BizComm.ServiceIdentity;
                     // The pager counts pages from 1 and the request counts from 0, so pager page 3
@@ -749,7 +749,7 @@ namespace ExchangeRiskClient
 
                     //消息
                     HSMessageStruct msg = new HSMessageStruct();
-                    msg.Sign = string.Format(GlobalInfo.g_MsgFormat, (int)enMsgType.BIZ_HOLDORDER_CURRENT_MONITOR, (int)enHSMessageType.MSG_POSTMESSAGE, GlobalInfo.g_iMsgQuantity);
+                    msg.Sign = string.Format(GlobalInfo.g_MsgFormat, (int)enMsgType.BIZ_HOLDORDER_CURRENT_MONITOR, (int)enHSMessageType.Request, GlobalInfo.g_iMsgQuantity);
                     msg.Sender = m_szIdentity;
                     msg.Receiver = Program.g_BizComm.ServiceIdentity;
                     Dictionary<string, object> _dirCondition = new Dictionary<string, object>();

@@ -1,3 +1,5 @@
+using GarriRel.message;
+
 namespace ExchangeRiskClient
 {
     #region 各窗口使用的消息标识名称(取值于MessageID)
@@ -12,7 +14,7 @@ namespace ExchangeRiskClient
             /// <summary>
             /// 推送订阅类型
             /// </summary>
-            Subscibe_CommandTaskNumChange = 7,
+            Subscibe_CommandTaskNumChange = enHSMessageType.Post,
         }
     }
 
@@ -25,7 +27,7 @@ namespace ExchangeRiskClient
         /// <summary>
         /// 推送订阅标识
         /// </summary>
-        BIZ_HOLDORDER_CURRENT_LISTENER = 1,
+        BIZ_HOLDORDER_CURRENT_LISTENER = MessageID.ID_Quote_Tick_Ex,
     }
 
     public enum MyCommand

@@ -305,7 +305,7 @@ namespace ExchangeRiskClient
                     l_errnotice.Text = "";
 
                     //申请成功
-                    if (msg.MsgType == enHSMessageType.Death)
+                    if (msg.MsgType == enHSMessageType.Response)
                     {
                         l_errnotice.Text = "提交排期申请成功!";
                         MessageBox.Show(this, l_errnotice.Text, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

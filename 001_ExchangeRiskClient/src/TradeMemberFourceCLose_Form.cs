@@ -57,13 +57,13 @@ namespace ExchangeRiskClient
                 this.m_oMessageClient.MessageReceived += new EventHandler<MessageEventArgs>(this.Message_MessageReceived);
                 this.m_oMessageClient.Connect(HSMessageServer.ServerSite);
 
-                String szMsg = String.Format(GlobalInfo.g_MsgFormat_Post, 1, 7);
+                String szMsg = String.Format(GlobalInfo.g_MsgFormat_Post, (Int32)MyCommand.DataPacket_Type_Quote, (Int32)enHSMessageType.Post);
                 this.m_oMessageClient.Subscibe(szMsg);
 
-                szMsg = String.Format(GlobalInfo.g_MsgFormat_Post, 1, 7);
+                szMsg = String.Format(GlobalInfo.g_MsgFormat_Post, (Int32)MyCommand.DataPacket_Type_Quote, (Int32)enHSMessageType.Post);
                 this.m_oMessageClient.Subscibe(szMsg);
 
-                szMsg = String.Format(GlobalInfo.g_MsgFormat_Post, 2, 7);
+                szMsg = String.Format(GlobalInfo.g_MsgFormat_Post, (Int32)MyCommand.DataPacket_Type_QuotePV, (Int32)enHSMessageType.Post);
                 this.m_oMessageClient.Subscibe(szMsg);
 
                 this.SetFormStyle();
@@ -697,7 +697,7 @@ namespace ExchangeRiskClient
                 this.gb_order.Enabled = false;
 
                 HSMessageStruct sendMsg = new HSMessageStruct();
-                sendMsg.Sign = String.Format(GlobalInfo.g_MsgFormat, (Int32)MyCommand.DataPacket_Type_GetSumJSTJ, 1, GlobalInfo.g_iMsgQuantity);
+                sendMsg.Sign = String.Format(GlobalInfo.g_MsgFormat, (Int32)MyCommand.DataPacket_Type_GetSumJSTJ, (Int32)enHSMessageType.Request, GlobalInfo.g_iMsgQuantity);
                 sendMsg.Sender = this.m_szIdentity;
                 sendMsg.Receiver = Program.g_BizComm.ServiceIdentity;
                 Dictionary<String, object> content = new Dictionary<String, object>();
@@ -717,7 +717,7 @@ namespace ExchangeRiskClient
                 this.m_oMessageClient.Notify(sendMsg.Receiver, sendMsg.oMessageDocument);
                 
                 sendMsg = new HSMessageStruct();
-                sendMsg.Sign = String.Format(GlobalInfo.g_MsgFormat, (Int32)MyCommand.DataPacket_Type_GetHoldOrder, 1, GlobalInfo.g_iMsgQuantity);
+                sendMsg.Sign = String.Format(GlobalInfo.g_MsgFormat, (Int32)MyCommand.DataPacket_Type_GetHoldOrder, (Int32)enHSMessageType.Request, GlobalInfo.g_iMsgQuantity);
                 sendMsg.Sender = this.m_szIdentity;
                 sendMsg.Receiver = Program.g_BizComm.ServiceIdentity;
                 Dictionary<String, object> dataPacket = new Dictionary<String, object>();
@@ -1046,7 +1046,7 @@ namespace ExchangeRiskClient
             }
 
             HSMessageStruct sendMsg = new HSMessageStruct();
-            sendMsg.Sign = String.Format(GlobalInfo.g_MsgFormat, (Int32)MyCommand.DataPacket_Type_PostFourceCloseOrder, 1, GlobalInfo.g_iMsgQuantity);
+            sendMsg.Sign = String.Format(GlobalInfo.g_MsgFormat, (Int32)MyCommand.DataPacket_Type_PostFourceCloseOrder, (Int32)enHSMessageType.Request, GlobalInfo.g_iMsgQuantity);
             sendMsg.Sender = this.m_szIdentity;
             sendMsg.Receiver = Program.g_BizComm.ServiceIdentity;
             Dictionary<String, object> dataPacket = new Dictionary<String, object>();
