@@ -13,14 +13,10 @@ namespace GarriRel.message
         /// 请求
         /// </summary>
         Request = 1,
-        MSG_POSTMESSAGE = 1,
         /// <summary>
         /// 成功应答
         /// </summary>
         Response = 2,
-        MSG_REPLY = 2,
-        TMSG_PUBLISH = 2,
-        Death = 2,
         /// <summary>
         /// 失败应答，内容为错误信息
         /// </summary>
@@ -29,6 +25,5 @@ namespace GarriRel.message
         /// 推送
         /// </summary>
         Post = 7,
-        MSG_GETTONTIFY = 7,
     }
 }
