@@ -67,7 +67,7 @@ namespace ExchangeRiskClient
         };
         public static Dictionary<int, string> dir_ScheuleApplyType = new Dictionary<int, string>
         {
-            { (int)ScheduleApplyType.RELEASE, "面对面现货交收" }, { (int)ScheduleApplyType.REVISE, "市场化交收" }
+            { (int)enScheuleApplyType.FaceToFaceScheule, "面对面现货交收" }, { (int)enScheuleApplyType.MarketScheule, "市场化交收" }
         };
         #endregion
 

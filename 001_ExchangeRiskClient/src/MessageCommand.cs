@@ -64,20 +64,5 @@ namespace ExchangeRiskClient
             ScheduleApply = MessageID.ID_Apply_Schedule,
         }
     }
-
-    /// <summary>
-    /// 排期申请类型
-    /// </summary>
-    public enum ScheduleApplyType
-    {
-        /// <summary>
-        /// 面对面现货交收，不需价格
-        /// </summary>
-        RELEASE = enScheuleApplyType.FaceToFaceScheule,
-        /// <summary>
-        /// 市场化交收，价格须大于0
-        /// </summary>
-        REVISE = enScheuleApplyType.MarketScheule,
-    }
     #endregion
 }

@@ -165,7 +165,7 @@ namespace ExchangeRiskClient
             _regContent.Add(MyKeys.Schedule_req_did, GlobalInfo.g_oLoginInfo.m_oTraderInfo.m_lDid);
             _regContent.Add(MyKeys.Schedule_req_ioid, this.m_waitInOutStorageId);
             _regContent.Add(MyKeys.Schedule_req_qty, this.nud_qty.Value);
-            // The price value is sent even when the box is hidden for RELEASE.
+            // The price value is sent even when the box is hidden for face-to-face delivery.
             _regContent.Add(MyKeys.Schedule_req_fee, this.nud_price.Value);
             // This is the Key of the chosen dir_ScheuleApplyType entry.
             _regContent.Add(MyKeys.Schedule_req_type, this.cbb_scheduletype.SelectedValue);
@@ -196,8 +196,8 @@ namespace ExchangeRiskClient
             int optionScheduleType = -1;
             // If parsing fails, TryParse stores 0, not -1, in optionScheduleType.
             int.TryParse(this.cbb_scheduletype.SelectedValue.ToString(), out optionScheduleType);
-            // A positive price is required only for REVISE. Other types accept a price of 0.
-            if (optionScheduleType == (int)ScheduleApplyType.REVISE &&
+            // A positive price is required only for market delivery. Other types accept a price of 0.
+            if (optionScheduleType == (int)enScheuleApplyType.MarketScheule &&
                 this.nud_price.Value <= 0)
             {
                 this.nud_price.Focus();
@@ -426,8 +426,8 @@ namespace ExchangeRiskClient
         {
             int optionScheduleType = -1;
             int.TryParse(this.cbb_scheduletype.SelectedValue.ToString(), out optionScheduleType);
-            // RELEASE needs no price, so its input is hidden. Every other type shows it.
-            if (optionScheduleType == (int)ScheduleApplyType.RELEASE)
+            // Face-to-face delivery needs no price, so its input is hidden. Every other type shows it.
+            if (optionScheduleType == (int)enScheuleApplyType.FaceToFaceScheule)
             {
                 this.l_price.Visible = false;
                 this.nud_price.Visible = false;

@@ -486,7 +486,7 @@ namespace ExchangeServer
             if (g.Did != did) throw new Refused("该在库货物不属于此交易商");
             if (qty <= 0) throw new Refused("排期数量必须大于0");
             if (qty > g.CanQty) throw new Refused(string.Format("排期数量{0}超过可申请数量{1}", qty, g.CanQty));
-            // Type 2 (REVISE in the client) needs a price, as the dialog itself checks.
+            // Type 2 (market delivery) needs a price, as the dialog itself checks.
             if (Int(bd, "type", 0) == 2 && (Dec(bd, "fee") ?? 0m) <= 0) throw new Refused("排期价格必须大于0");
             g.CanQty -= qty;
             g.FreezeQty += qty;

@@ -60,7 +60,7 @@ namespace ExchangeRiskClient.Tests
             return Exchange.Request((int)ServerMessage.ID.ScheduleApply, new Dictionary<string, object>
             {
                 { MyKeys.Schedule_req_did, Did }, { MyKeys.Schedule_req_ioid, id }, { MyKeys.Schedule_req_qty, qty },
-                { MyKeys.Schedule_req_fee, 0m }, { MyKeys.Schedule_req_type, (int)ScheduleApplyType.RELEASE }
+                { MyKeys.Schedule_req_fee, 0m }, { MyKeys.Schedule_req_type, (int)enScheuleApplyType.FaceToFaceScheule }
             });
         }
 
@@ -111,7 +111,7 @@ namespace ExchangeRiskClient.Tests
 
                 var dialog = PressApply(form, Silver, d =>
                 {
-                    Window.Get<ComboBox>(d, "cbb_scheduletype").SelectedValue = (int)ScheduleApplyType.REVISE;
+                    Window.Get<ComboBox>(d, "cbb_scheduletype").SelectedValue = (int)enScheuleApplyType.MarketScheule;
                     Window.Get<NumericUpDown>(d, "nud_price").Value = 0;
                     Window.Click(d, "b_submit");
                     waiting = !Window.Get<Button>(d, "b_submit").Enabled;
