@@ -131,7 +131,7 @@ namespace ExchangeRiskClient
             JObject _head = new JObject();
             _head[MyKeys.DataPacket_head_protocolid] = msgid;
             _head[MyKeys.DataPacket_head_sessionid] = GlobalInfo.g_oLoginInfo.m_szSessionId;
-            _head[MyKeys.DataPacket_head_timestamp] = GlobalInfo.g_iMsgQuantity;
+            _head[MyKeys.DataPacket_head_sequence] = GlobalInfo.g_iMsgQuantity;
             JObject _request = new JObject();
             _request[MyKeys.DataPacket_head] = _head;
             _request[MyKeys.DataPacket_body] = content == null ? new JObject() : JObject.FromObject(content);

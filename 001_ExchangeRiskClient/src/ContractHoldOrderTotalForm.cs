@@ -239,9 +239,6 @@ namespace ExchangeRiskClient
                     ntViewTool.CurPage = page.page + 1;
                     ntViewTool.RecordTotalCount = page.tlcount;
 
-                    int curPage = page.page;
-                    int pageRecordCount = page.pecount;
-
                     // Copy gives a new table with the view columns. m_dtViewTable itself stays
                     // empty so it can serve as the blank source again (see the else branch and
                     // b_monitor_Click).

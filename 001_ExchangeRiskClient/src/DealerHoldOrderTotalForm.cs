@@ -103,17 +103,17 @@ namespace ExchangeRiskClient
 
                 if (GlobalInfo.g_oContractList != null && GlobalInfo.g_oContractList.Count > 0)
                 {
-                    Dictionary<long, string> lst_contract = new Dictionary<long, string>();
+                    Dictionary<long, string> dir_contract = new Dictionary<long, string>();
                     // -1 is the 全部 entry, and b_monitor_Click leaves out any filter whose value is
                     // -1. Dictionary.Add throws on a repeated contract id; the catch below logs
                     // it, leaving both this box and the buy/sell box unbound.
-                    lst_contract.Add(-1, "全部");
+                    dir_contract.Add(-1, "全部");
                     foreach (ContractInfo ci in GlobalInfo.g_oContractList)
                     {
-                        lst_contract.Add(ci.m_lId, ci.m_szName);
+                        dir_contract.Add(ci.m_lId, ci.m_szName);
                     }
                     BindingSource bs = new BindingSource();
-                    bs.DataSource = lst_contract;
+                    bs.DataSource = dir_contract;
                     cb_contract.DataSource = bs;
                     cb_contract.DisplayMember = "Value";
                     cb_contract.ValueMember = "Key";
@@ -291,7 +291,7 @@ namespace ExchangeRiskClient
                     DataTable = data;
                     // The server counts pages from 0 and the pager from 1. For example, page 0
                     // from the server is shown as page 1.
-                    ntViewTool.CurPage = (int)(page.page) + 1;
+                    ntViewTool.CurPage = page.page + 1;
                     ntViewTool.RecordTotalCount = page.tlcount;
 
                     // Copy keeps the view schema, including the derived columns, and then drops
@@ -446,13 +446,13 @@ namespace ExchangeRiskClient
             {
                 HSMessageStruct msg = e.Message.Annex as HSMessageStruct;
 
-                GlobalInfo.Del_MessageResponse opc = new GlobalInfo.Del_MessageResponse(MsgResponse);
+                GlobalInfo.Del_MessageResponse response = new GlobalInfo.Del_MessageResponse(MsgResponse);
                 // BeginInvoke throws when the window has no handle yet or has lost it, so messages
                 // arriving then are dropped. Marshalling onto the UI thread lets MsgResponse touch
                 // the controls.
                 if (this.IsHandleCreated)
                 {
-                    this.BeginInvoke(opc, msg);
+                    this.BeginInvoke(response, msg);
                 }
             }
             catch (Exception ex)

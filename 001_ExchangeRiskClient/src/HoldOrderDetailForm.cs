@@ -384,9 +384,9 @@ namespace ExchangeRiskClient
                         decimal.TryParse(dr[MyKeys.DataPacket_rsp_holdorderdetailmonitor_opprice].ToString(), out _opprice);
                         _curdr[MyKeys.DataPacket_rsp_holdorderdetailmonitor_opprice] = _opprice.ToString("n2");
 
-                        decimal _spprice = 0;
-                        decimal.TryParse(dr[MyKeys.DataPacket_rsp_holdorderdetailmonitor_hdprice].ToString(), out _spprice);
-                        _curdr[MyKeys.DataPacket_rsp_holdorderdetailmonitor_hdprice] = _spprice.ToString("n2");
+                        decimal _hdprice = 0;
+                        decimal.TryParse(dr[MyKeys.DataPacket_rsp_holdorderdetailmonitor_hdprice].ToString(), out _hdprice);
+                        _curdr[MyKeys.DataPacket_rsp_holdorderdetailmonitor_hdprice] = _hdprice.ToString("n2");
 
                         decimal _nwprice = 0;
                         decimal.TryParse(dr[MyKeys.DataPacket_rsp_holdorderdetailmonitor_nwprice].ToString(), out _nwprice);
@@ -790,7 +790,7 @@ namespace ExchangeRiskClient
                     }
                     _iIndex=_iCurPage*_iPecount+e.RowIndex+1;
                     string s = _iIndex.ToString();
-                    e.Graphics.DrawString(s, e.InheritedRowStyle.Font, rowBrush,(float)(e.RowBounds.Location.X + 10),(float)(e.RowBounds.Location.Y + 5));
+                    e.Graphics.DrawString(s, e.InheritedRowStyle.Font, rowBrush,e.RowBounds.Location.X + 10,e.RowBounds.Location.Y + 5);
                 }
             }
             catch (Exception ex)

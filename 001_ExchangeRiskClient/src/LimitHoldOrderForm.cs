@@ -756,30 +756,30 @@ namespace ExchangeRiskClient
                     // Empty boxes add no key, so the server gets no code or name condition.
                     if (!string.IsNullOrEmpty(this.tb_account.Text))
                     {
-                        _dirCondition.Add(MyKeys.DataPacket_req_holdordertotalmonitor_drcode, this.tb_account.Text.Trim());
+                        _dirCondition.Add(MyKeys.DataPacket_req_limitordermonitor_drcode, this.tb_account.Text.Trim());
                     }
                     if (!string.IsNullOrEmpty(this.tb_account_name.Text))
                     {
-                        _dirCondition.Add(MyKeys.DataPacket_req_holdordertotalmonitor_drname, this.tb_account_name.Text.Trim());
+                        _dirCondition.Add(MyKeys.DataPacket_req_limitordermonitor_drname, this.tb_account_name.Text.Trim());
                     }
                     // "-1" means "no filter": that key is left out of the request. For account
                     // type and side this applies only if those dictionaries contain -1.
                     if (this.cb_loginaccounttype.SelectedValue != null && this.cb_loginaccounttype.SelectedValue.ToString() != "-1")
                     {
-                        _dirCondition.Add(MyKeys.DataPacket_req_holdordertotalmonitor_drctid, this.cb_loginaccounttype.SelectedValue.ToString());
+                        _dirCondition.Add(MyKeys.DataPacket_req_limitordermonitor_drctid, this.cb_loginaccounttype.SelectedValue.ToString());
                     }
                     if (this.cb_contract.SelectedValue != null && this.cb_contract.SelectedValue.ToString() != "-1")
                     {
-                        _dirCondition.Add(MyKeys.DataPacket_req_holdordertotalmonitor_ctid, this.cb_contract.SelectedValue.ToString());
+                        _dirCondition.Add(MyKeys.DataPacket_req_limitordermonitor_ctid, this.cb_contract.SelectedValue.ToString());
                     }
                     if (this.cb_buysellflag.SelectedValue != null && this.cb_buysellflag.SelectedValue.ToString() != "-1")
                     {
-                        _dirCondition.Add(MyKeys.DataPacket_req_holdordertotalmonitor_bsflag, this.cb_buysellflag.SelectedValue.ToString());
+                        _dirCondition.Add(MyKeys.DataPacket_req_limitordermonitor_bsflag, this.cb_buysellflag.SelectedValue.ToString());
                     }
                     // A new session always starts from page 0, whatever page the pager showed
                     // before.
-                    _dirCondition.Add(MyKeys.DataPacket_req_holdordertotalmonitor_page, 0);
-                    _dirCondition.Add(MyKeys.DataPacket_req_holdordertotalmonitor_pecount, this.ntViewTool.PageRecordCount);
+                    _dirCondition.Add(MyKeys.DataPacket_req_limitordermonitor_page, 0);
+                    _dirCondition.Add(MyKeys.DataPacket_req_limitordermonitor_pecount, this.ntViewTool.PageRecordCount);
                     msg.Content = _dirCondition;
                     m_oMessageClient.Notify(msg.Receiver, msg.oMessageDocument);
 

@@ -28,7 +28,7 @@ namespace ExchangeRiskClient
         /// <summary>
         /// 消息序列号，用以标识和匹配消息(跨连接唯一)
         /// </summary>
-        public static string DataPacket_head_timestamp = "sq";
+        public static string DataPacket_head_sequence = "sq";
         /// <summary>
         /// 响应返回编号
         /// </summary>

@@ -267,13 +267,13 @@ namespace ExchangeRiskClient
         {
             try
             {
-                HSMessageStruct _status = e.Message.Annex as HSMessageStruct;
+                HSMessageStruct _msg = e.Message.Annex as HSMessageStruct;
                 GlobalInfo.Del_MessageResponse DelMessageResponse = new GlobalInfo.Del_MessageResponse(MsgResponse);
                 if (this.IsHandleCreated)
                 {
                     // BeginInvoke needs a created handle, so replies that arrive before the handle
                     // exists are dropped rather than queued.
-                    this.BeginInvoke(DelMessageResponse, _status);
+                    this.BeginInvoke(DelMessageResponse, _msg);
                 }
             }
             catch (Exception ex)

@@ -257,7 +257,6 @@ namespace ExchangeRiskClient
 
                 if (this.m_dirHoldTotalOrder != null && this.m_dirHoldTotalOrder.Count > 0)
                 {
-                    Int32 iNumber = 1;
                     foreach (String szKey in this.m_dirHoldTotalOrder.Keys)
                     {
                         HoldTotalInfo item = this.m_dirHoldTotalOrder[szKey];
@@ -319,8 +318,6 @@ namespace ExchangeRiskClient
                         }
 
                         viewTable.Rows.Add(row);
-
-                        iNumber++;
                     }
                 }
 
@@ -401,14 +398,11 @@ namespace ExchangeRiskClient
                                     iBS = -1;
                                 }
 
-                                decimal dbPL = new decimal(0);
                                 // Floating profit and loss is signed by side: a buy gains when the
                                 // last price rises above the hold price, and a sell gains when it
                                 // falls. For example, hold 100, last 105, qty 2 and agree unit 10
                                 // give +100 for a buy and -100 for a sell.
-                                dbPL = (dbLastPrice - dbHoldPrice) * dbQty * contract.m_iAgreeUnit * iBS;
-                                
-                                dbFloatPL = dbPL;
+                                dbFloatPL = (dbLastPrice - dbHoldPrice) * dbQty * contract.m_iAgreeUnit * iBS;
                             }
                         }
 
@@ -827,10 +821,10 @@ namespace ExchangeRiskClient
 
                         this.m_iContractSelIndex = this.cb_contract.SelectedIndex;
 
-                        // FormatControlDic resets the price to 0 and sets its scale, so it must
+                        // FormatPriceControl resets the price to 0 and sets its scale, so it must
                         // run before the default price is written below.
                         this.InitQty();
-                        this.FormatControlDic();
+                        this.FormatPriceControl();
 
                         // The default price is the last price. Closing a buy sells, so it takes
                         // the first buy level's price when there is one. Closing a sell takes the
@@ -866,7 +860,7 @@ namespace ExchangeRiskClient
         /// <summary>
         /// 格式化控件
         /// </summary>
-        private void FormatControlDic()
+        private void FormatPriceControl()
         {
             if (this.m_SelContract != null)
             {
