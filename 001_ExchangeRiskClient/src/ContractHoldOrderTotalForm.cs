@@ -159,17 +159,17 @@ namespace ExchangeRiskClient
                 view_main.DataSource = m_dtViewTable;
                 view_main.Columns[MyKeys.DataPacket_rsp_contractholdordertotalmonitor_ctid].HeaderText = "合约id";
                 view_main.Columns[MyKeys.DataPacket_rsp_contractholdordertotalmonitor_ctid].Visible = false;
-                view_main.Columns[MyKeys.DataPacket_rsp_contractholdordertotalmonitor_ctid].Tag = 0;
+                view_main.Columns[MyKeys.DataPacket_rsp_contractholdordertotalmonitor_ctid].Tag = (int)enNTViewColType.NoShow;
 
                 view_main.Columns[MyKeys.DataPacket_rsp_contractholdordertotalmonitor_ctname].HeaderText = "商品名称";
                 view_main.Columns[MyKeys.DataPacket_rsp_contractholdordertotalmonitor_bsflag].HeaderText = "买/卖";
                 view_main.Columns[MyKeys.DataPacket_rsp_contractholdordertotalmonitor_bsflag].Visible = false;
-                view_main.Columns[MyKeys.DataPacket_rsp_contractholdordertotalmonitor_bsflag].Tag = 0;
+                view_main.Columns[MyKeys.DataPacket_rsp_contractholdordertotalmonitor_bsflag].Tag = (int)enNTViewColType.NoShow;
                 view_main.Columns[MyKeys.DataPacket_rsp_contractholdordertotalmonitor_bsflagname].HeaderText = "买/卖";
                 view_main.Columns[MyKeys.DataPacket_rsp_contractholdordertotalmonitor_qty].HeaderText = "持货数量";
                 view_main.Columns[MyKeys.DataPacket_rsp_contractholdordertotalmonitor_fzqty].HeaderText = "冻结数量";
                 view_main.Columns[MyKeys.DataPacket_rsp_contractholdordertotalmonitor_fzqty].Visible = false;
-                view_main.Columns[MyKeys.DataPacket_rsp_contractholdordertotalmonitor_fzqty].Tag = 0;
+                view_main.Columns[MyKeys.DataPacket_rsp_contractholdordertotalmonitor_fzqty].Tag = (int)enNTViewColType.NoShow;
                 view_main.Columns[MyKeys.DataPacket_rsp_contractholdordertotalmonitor_csqty].HeaderText = "可调期数量";
                 
                 view_main.Columns[MyKeys.DataPacket_rsp_contractholdordertotalmonitor_nwprice].HeaderText = "调期价";

@@ -182,25 +182,25 @@ namespace ExchangeRiskClient
                 // Id and flag columns stay in the table but are hidden. The name columns beside
                 // them are what the grid shows.
                 view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_did].Visible = false;
-                view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_did].Tag = 0;
+                view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_did].Tag = (int)enNTViewColType.NoShow;
                 view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_drcode].HeaderText = "交易商编号";
                 view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_drname].HeaderText = "交易商名称";
                 view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_drctid].HeaderText = "交易商类型id";
                 view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_drctid].Visible = false;
-                view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_drctid].Tag = 0;
+                view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_drctid].Tag = (int)enNTViewColType.NoShow;
                 view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_drctname].HeaderText = "交易商类型";
                 view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_ctid].HeaderText = "合约id";
                 view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_ctid].Visible = false;
-                view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_ctid].Tag = 0;
+                view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_ctid].Tag = (int)enNTViewColType.NoShow;
                 view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_ctname].HeaderText = "商品名称";
                 view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_bsflag].HeaderText = "买/卖";
                 view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_bsflag].Visible = false;
-                view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_bsflag].Tag = 0;
+                view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_bsflag].Tag = (int)enNTViewColType.NoShow;
                 view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_bsflagname].HeaderText = "买/卖";
                 view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_qty].HeaderText = "持货数量";
                 view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_fzqty].HeaderText = "冻结数量";
                 view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_fzqty].Visible = false;
-                view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_fzqty].Tag = 0;
+                view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_fzqty].Tag = (int)enNTViewColType.NoShow;
                 view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_csqty].HeaderText = "可调期数量";
                 view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_opavgprice].HeaderText = "订立均价";
                 view_main.Columns[MyKeys.DataPacket_rsp_holdordertotalmonitor_hdavgprice].HeaderText = "持货均价";

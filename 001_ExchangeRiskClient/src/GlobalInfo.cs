@@ -42,7 +42,7 @@ namespace ExchangeRiskClient
         #region 字典(键-1为"全部")
         public static Dictionary<int, string> dir_BSType = new Dictionary<int, string>
         {
-            { -1, "全部" }, { 1, "买" }, { 2, "卖" }
+            { -1, "全部" }, { (int)enBuyOrSellType.Buy, "买" }, { (int)enBuyOrSellType.Sell, "卖" }
         };
         public static Dictionary<int, string> g_dirLoginAccountType = new Dictionary<int, string>
         {
@@ -75,7 +75,7 @@ namespace ExchangeRiskClient
         /// <summary>
         /// 买方向
         /// </summary>
-        public static int g_iOrder_Buy = 1;
+        public static int g_iOrder_Buy = (int)enBuyOrSellType.Buy;
         /// <summary>
         /// 无价格时的显示
         /// </summary>

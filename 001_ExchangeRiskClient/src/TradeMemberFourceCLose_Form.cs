@@ -206,9 +206,9 @@ namespace ExchangeRiskClient
                 this.dgv_holdorder.Columns[MyKeys.HoldOrder_contractid].Visible = false;
                 this.dgv_holdorder.Columns[MyKeys.HoldOrder_bsflag].Visible = false;
 
-                this.dgv_holdorder.Columns[MyKeys.HoldOrder_contractid].Tag = 0;
-                this.dgv_holdorder.Columns[MyKeys.HoldOrder_bsflag].Tag = 0;
-                this.dgv_holdorder.Columns[MyKeys.HoldOrder_contractname].Tag = 0;
+                this.dgv_holdorder.Columns[MyKeys.HoldOrder_contractid].Tag = (Int32)enNTViewColType.NoShow;
+                this.dgv_holdorder.Columns[MyKeys.HoldOrder_bsflag].Tag = (Int32)enNTViewColType.NoShow;
+                this.dgv_holdorder.Columns[MyKeys.HoldOrder_contractname].Tag = (Int32)enNTViewColType.NoShow;
 
                 this.dgv_holdorder.Columns[MyKeys.HoldOrder_contractname].SortMode = DataGridViewColumnSortMode.Programmatic;
                 this.dgv_holdorder.Columns[MyKeys.HoldOrder_view_bsflag].SortMode = DataGridViewColumnSortMode.Programmatic;
@@ -705,8 +705,8 @@ namespace ExchangeRiskClient
                 content.Add(MyKeys.DealerFunds_req_riskflag, 1);
                 content.Add(MyKeys.DealerFunds_req_riskvalue, -1);
 
-                content.Add(MyKeys.DealerFunds_req_sfield, 1);
-                content.Add(MyKeys.DealerFunds_req_sdirection, 1);
+                content.Add(MyKeys.DealerFunds_req_sfield, (Int32)enFundsSortField.Risk);
+                content.Add(MyKeys.DealerFunds_req_sdirection, (Int32)enSortType.Asc);
                 sendMsg.Content = content;
                 this.m_oMessageClient.Notify(sendMsg.Receiver, sendMsg.oMessageDocument);
                 
@@ -934,7 +934,7 @@ namespace ExchangeRiskClient
                     decimal dbHoldQtySell = 0;
 
                     String szKeyNameBuy = String.Format("{0}|{1}", this.m_SelContract.m_lId, GlobalInfo.g_iOrder_Buy);
-                    String szKeyNameSell = String.Format("{0}|{1}", this.m_SelContract.m_lId, 2);
+                    String szKeyNameSell = String.Format("{0}|{1}", this.m_SelContract.m_lId, (Int32)enBuyOrSellType.Sell);
                     if (this.m_dirHoldTotalOrder.ContainsKey(szKeyNameBuy))
                     {
                         dbHoldQtyBuy = this.m_dirHoldTotalOrder[szKeyNameBuy].m_dbTotalQty;
@@ -1054,15 +1054,15 @@ namespace ExchangeRiskClient
             // type 3, which closes both sides.
             if (rb_close_buy.Checked)
             {
-                dataPacket.Add(MyKeys.DealerFunds_req_fourceclose_type, 2);
+                dataPacket.Add(MyKeys.DealerFunds_req_fourceclose_type, (Int32)enBuyOrSellType.Sell);
             }
             else if (rb_close_sell.Checked)
             {
-                dataPacket.Add(MyKeys.DealerFunds_req_fourceclose_type, 1);
+                dataPacket.Add(MyKeys.DealerFunds_req_fourceclose_type, (Int32)enBuyOrSellType.Buy);
             }
             else
             {
-                dataPacket.Add(MyKeys.DealerFunds_req_fourceclose_type, 3);
+                dataPacket.Add(MyKeys.DealerFunds_req_fourceclose_type, (Int32)enBuyOrSellType.BuyAndSell);
             }
 
             // Values are rounded half away from zero to the controls' decimal places. For example,
